@@ -1,0 +1,42 @@
+using UnityEngine;
+
+public class LevelLockedDialog {
+	GUISkin button_sure;
+	Texture2D dialog,bg_transparent;
+	public bool isShown;
+	Rect rect;
+
+	public event System.Action sound_click;
+	public LevelLockedDialog(){
+		//show box in center of screen
+		dialog = (Texture2D) Resources.Load("Dialogs/Dialog_Level_Locked",typeof(Texture2D));
+		bg_transparent = (Texture2D) Resources.Load("bg_transparent",typeof(Texture2D));
+		button_sure = (GUISkin)Resources.Load("GUISkins/Selection Screens/Button_Ok", typeof(GUISkin));
+		
+		rect = new Rect(
+			(Screen.width/2)-(Utils.getX(dialog.width)/2),
+			(Screen.height/2)-(Utils.getY(dialog.height)/2),
+			Utils.getX(dialog.width),Utils.getY(dialog.height));
+	}
+	
+	public void Show(){
+		isShown = true;
+	}
+	
+	public void Hide(){
+		isShown = false;
+	}
+	
+	public void OnGUI(){
+		if(isShown){
+			GUI.DrawTexture(new Rect(0,0,Screen.width,Screen.height),bg_transparent);
+			GUI.DrawTexture(rect,dialog);
+			GUI.skin = button_sure;
+			if(GUI.Button(new Rect(Utils.getX(350),Utils.getY(310),Utils.getX(button_sure.button.active.background.width),Utils.getY(button_sure.button.active.background.height)),string.Empty)){
+				Hide();
+				Debug.Log("HIDE");
+				sound_click();
+			}
+		}
+	}
+}

@@ -1,0 +1,50 @@
+using UnityEngine;
+
+public class NoCoinsDialog {
+
+	GUISkin button_morecoins,button_later;
+	Texture2D dialog,bg_transparent;
+	public bool isShown;
+	Rect rect;
+	
+	public delegate void OnClickEvent();
+	public event OnClickEvent NoCoins_Button_Morecoins_OnClick;
+	public event OnClickEvent NoCoins_Button_Later_OnClick;
+	
+	
+	public NoCoinsDialog(){
+		dialog = (Texture2D) Resources.Load("Dialogs/Dialog_Not_Enough_Cash", typeof(Texture2D));
+		bg_transparent = (Texture2D) Resources.Load("bg_transparent", typeof(Texture2D));
+		button_morecoins = (GUISkin) Resources.Load("GUISkins/Selection Screens/Button_GetMoreCoins", typeof(GUISkin));
+		button_later = (GUISkin)Resources.Load("GUISkins/Selection Screens/Button_Later", typeof(GUISkin));
+
+		rect = new Rect(
+			(Screen.width/2)-(Utils.getX(dialog.width)/2),
+			(Screen.height/2)-(Utils.getY(dialog.height)/2),
+			Utils.getX(dialog.width),Utils.getY(dialog.height));
+	}
+	
+	public void Show(){
+		isShown = true;
+	}
+	
+	public void Hide(){
+		isShown = false;
+	}
+	
+	public void OnGUI(){
+		if(isShown){
+			GUI.enabled = true;
+			GUI.DrawTexture(new Rect(0,0,Screen.width,Screen.height),bg_transparent);
+			GUI.DrawTexture(rect,dialog);
+			GUI.skin = button_morecoins;
+			if(GUI.Button(new Rect(Utils.getX(440),Utils.getY(305),Utils.getX(button_morecoins.button.active.background.width),Utils.getY(button_morecoins.button.active.background.height)),string.Empty)){
+				NoCoins_Button_Morecoins_OnClick();
+			}
+			GUI.skin = button_later;
+			if(GUI.Button(new Rect(Utils.getX(210),Utils.getY(305),Utils.getX(button_later.button.active.background.width),Utils.getY(button_later.button.active.background.height)),string.Empty)){
+				NoCoins_Button_Later_OnClick();
+			}
+		}
+	}
+}
