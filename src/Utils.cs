@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class Utils {
+
+	public static float getX(float x){
+		return x*Screen.width/800f;
+	}
+
+	public static float getY(float y){
+		return y*Screen.height/480f;
+	}
+}

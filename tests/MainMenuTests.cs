@@ -1,0 +1,20 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public class MainMenuTests {
+
+	[Fact]
+	public void TouchingMainmenuLogsWorks () {
+		GameObject mainmenu = new GameObject("Mainmenu");
+		mainmenu.AddComponent<Dailogesbutton>();
+		new GameObject("Menu").AddComponent<check>().gameObject.SendMessage("Start");
+		StringWriter output = new StringWriter();
+		Console.SetOut(output);
+		mainmenu.SendMessage("OnMouseDown");
+		Assert.Equal("works" + Environment.NewLine, output.ToString());
+	}
+}
