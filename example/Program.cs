@@ -9,3 +9,56 @@ menu.AddComponent<check>();
 menu.SendMessage("Start");
 mainmenu.SendMessage("OnMouseDown");
 mainmenu.SendMessage("OnMouseDown");
+
+Screen.SetResolution(1024, 600, true);
+LevelLockedDialog levelLocked = new LevelLockedDialog();
+levelLocked.sound_click += () => Say("sound_click");
+Run("LevelLockedDialog", levelLocked.Show, levelLocked.OnGUI, () => levelLocked.isShown);
+NoCoinsDialog noCoins = new NoCoinsDialog();
+noCoins.NoCoins_Button_Morecoins_OnClick += () => Say("NoCoins_Button_Morecoins_OnClick");
+noCoins.NoCoins_Button_Later_OnClick += () => Say("NoCoins_Button_Later_OnClick");
+Run("NoCoinsDialog", noCoins.Show, noCoins.OnGUI, () => noCoins.isShown);
+NotEnoughCashDialog notEnoughCash = new NotEnoughCashDialog();
+notEnoughCash.NoCash_Button_Ok_OnClick += () => Say("NoCash_Button_Ok_OnClick");
+Run("NotEnoughCashDialog", notEnoughCash.Show, notEnoughCash.OnGUI, () => notEnoughCash.isShown);
+RateUsDialog rateUs = new RateUsDialog();
+rateUs.RateUs_Button_Sure_OnClick += () => Say("RateUs_Button_Sure_OnClick");
+rateUs.RateUs_Button_Later_OnClick += () => Say("RateUs_Button_Later_OnClick");
+Run("RateUsDialog", rateUs.Show, rateUs.OnGUI, () => rateUs.isShown);
+UnlockCarDialog unlockCar = new UnlockCarDialog();
+unlockCar.UnlockCar_Yes_OnClick += () => Say("UnlockCar_Yes_OnClick");
+unlockCar.UnlockCar_No_OnClick += () => Say("UnlockCar_No_OnClick");
+Run("UnlockCarDialog", unlockCar.Show, unlockCar.OnGUI, () => unlockCar.isShown);
+control_help help = new control_help();
+help.button_k += () => Say("button_k");
+Run("control_help", help.showed, help.OnGUI, () => help.isshow);
+licence licence = new licence();
+licence.On_Ok_Click += () => Say("On_Ok_Click");
+Run("licence", licence.show, licence.OnGUI, () => licence.ishow);
+
+void Say (string text) {
+	Console.WriteLine("    raised " + text);
+}
+
+void Frame (Action onGUI, EventType type, Vector2 at) {
+	Event.current = new Event { type = type, mousePosition = at };
+	GUI.drawn.Clear();
+	onGUI();
+	if (type == EventType.Repaint) {
+		foreach ((string name, Rect rect) in GUI.drawn) {
+			Console.WriteLine("  drew " + name + " " + rect);
+		}
+	}
+}
+
+void Run (string name, Action show, Action onGUI, Func<bool> isShown) {
+	Console.WriteLine("== " + name + " at " + Screen.width + "x" + Screen.height);
+	show();
+	Frame(onGUI, EventType.Repaint, new Vector2());
+	foreach ((string skin, Rect rect) in GUI.drawn.FindAll(entry => entry.name.StartsWith("GUISkins"))) {
+		show();
+		Console.WriteLine("  click " + skin);
+		Frame(onGUI, EventType.MouseDown, new Vector2(rect.x + rect.width / 2, rect.y + rect.height / 2));
+		Console.WriteLine("    shown: " + isShown());
+	}
+}
