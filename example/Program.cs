@@ -21,6 +21,8 @@ Run("NoCoinsDialog", noCoins.Show, noCoins.OnGUI, () => noCoins.isShown);
 NotEnoughCashDialog notEnoughCash = new NotEnoughCashDialog();
 notEnoughCash.NoCash_Button_Ok_OnClick += () => Say("NoCash_Button_Ok_OnClick");
 Run("NotEnoughCashDialog", notEnoughCash.Show, notEnoughCash.OnGUI, () => notEnoughCash.isShown);
+NotEnoughCoinsDialog notEnoughCoins = new NotEnoughCoinsDialog();
+Run("NotEnoughCoinsDialog", notEnoughCoins.Show, notEnoughCoins.OnGUI, () => notEnoughCoins.isShown);
 RateUsDialog rateUs = new RateUsDialog();
 rateUs.RateUs_Button_Sure_OnClick += () => Say("RateUs_Button_Sure_OnClick");
 rateUs.RateUs_Button_Later_OnClick += () => Say("RateUs_Button_Later_OnClick");

@@ -8,8 +8,13 @@ public class NotEnoughCoinsDialog {
 	Rect rect;
 	
 	public NotEnoughCoinsDialog(){
+		dialog = (Texture2D) Resources.Load("Dialogs/Dialog_Not_Enough_Coins",typeof(Texture2D));
 		bg_transparent = (Texture2D) Resources.Load("bg_transparent",typeof(Texture2D));
 		button_ok = (GUISkin)Resources.Load("GUISkins/Selection Screens/Button_Ok", typeof(GUISkin));
+		rect = new Rect(
+			(Screen.width/2)-(Utils.getX(dialog.width)/2),
+			(Screen.height/2)-(Utils.getY(dialog.height)/2),
+			Utils.getX(dialog.width),Utils.getY(dialog.height));
 	}
 	
 	public void Show(){

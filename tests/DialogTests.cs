@@ -45,6 +45,15 @@ public class DialogTests {
 	}
 
 	[Fact]
+	public void NotEnoughCoinsDialogOkHides () {
+		NotEnoughCoinsDialog dialog = new NotEnoughCoinsDialog();
+		dialog.Show();
+		Host.Click(dialog.OnGUI, Host.At(330, 315));
+		Host.AssertDrawnCentred("Dialogs/Dialog_Not_Enough_Coins");
+		Assert.False(dialog.isShown);
+	}
+
+	[Fact]
 	public void RateUsDialogButtons () {
 		RateUsDialog dialog = new RateUsDialog();
 		dialog.RateUs_Button_Sure_OnClick += () => raised += "Sure ";
@@ -97,6 +106,7 @@ public class DialogTests {
 		LevelLockedDialog levelLocked = new LevelLockedDialog();
 		NoCoinsDialog noCoins = new NoCoinsDialog();
 		NotEnoughCashDialog notEnoughCash = new NotEnoughCashDialog();
+		NotEnoughCoinsDialog notEnoughCoins = new NotEnoughCoinsDialog();
 		RateUsDialog rateUs = new RateUsDialog();
 		UnlockCarDialog unlockCar = new UnlockCarDialog();
 		control_help help = new control_help();
@@ -104,6 +114,7 @@ public class DialogTests {
 		(Action show, Action hide, Action onGUI)[] dialogs = {
 			(levelLocked.Show, levelLocked.Hide, levelLocked.OnGUI), (noCoins.Show, noCoins.Hide, noCoins.OnGUI),
 			(notEnoughCash.Show, notEnoughCash.Hide, notEnoughCash.OnGUI), (rateUs.Show, rateUs.Hide, rateUs.OnGUI),
+			(notEnoughCoins.Show, notEnoughCoins.Hide, notEnoughCoins.OnGUI),
 			(unlockCar.Show, unlockCar.Hide, unlockCar.OnGUI), (help.showed, help.notshow, help.OnGUI),
 			(licence.show, licence.hide, licence.OnGUI)
 		};
