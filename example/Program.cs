@@ -38,6 +38,26 @@ licence licence = new licence();
 licence.On_Ok_Click += () => Say("On_Ok_Click");
 Run("licence", licence.show, licence.OnGUI, () => licence.ishow);
 
+Console.WriteLine("== Gameplay at " + Screen.width + "x" + Screen.height);
+Application.LoadLevel(1);
+GameObject gameplay = new GameObject("GamePlay");
+gameplay.AddComponent<GamePlayScript>();
+gameplay.SendMessage("Start");
+Press("pause", 760, 65);
+Press("pause while paused", 760, 65);
+Press("resume", 380, 240);
+Press("pause", 760, 65);
+Press("restart", 480, 320);
+Press("pause", 760, 65);
+Press("main menu", 260, 320);
+
+void Press (string button, float x, float y) {
+	Console.WriteLine("  click " + button);
+	Frame(() => gameplay.SendMessage("OnGUI"), EventType.MouseDown, new Vector2(Utils.getX(x), Utils.getY(y)));
+	Console.WriteLine("    paused: " + GamePlayScript.isGamePaused + ", level: " + Application.loadedLevel);
+	Frame(() => gameplay.SendMessage("OnGUI"), EventType.Repaint, new Vector2());
+}
+
 void Say (string text) {
 	Console.WriteLine("    raised " + text);
 }
