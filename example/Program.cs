@@ -51,6 +51,22 @@ Press("restart", 480, 320);
 Press("pause", 760, 65);
 Press("main menu", 260, 320);
 
+Console.WriteLine("== Water");
+GameObject boat = new GameObject("Boat");
+boat.AddComponent<Rigidbody>();
+Floater floater = boat.AddComponent<Floater>();
+floater.waterLevel = 0f;
+floater.floatHeight = 2f;
+floater.bounceDamp = 0.2f;
+boat.transform.position = new Vector3(0f, 5f, 0f);
+for (int step = 1; step <= 500; step++) {
+	boat.SendMessage("FixedUpdate");
+	Physics.Simulate(0.02f);
+	if (step % 25 == 0) {
+		Console.WriteLine("  t " + (step * 0.02f).ToString("F1") + " s: y " + boat.transform.position.y.ToString("F3"));
+	}
+}
+
 void Press (string button, float x, float y) {
 	Console.WriteLine("  click " + button);
 	Frame(() => gameplay.SendMessage("OnGUI"), EventType.MouseDown, new Vector2(Utils.getX(x), Utils.getY(y)));
