@@ -1,4 +1,4 @@
-// Stands in for the Unity engine: objects, their components and Unity's messages.
+// Stands in for the Unity engine: objects, components, messages, physics, levels and the log.
 using System.Collections.Generic;
 using System.Reflection;
 
