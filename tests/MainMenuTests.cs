@@ -11,7 +11,9 @@ public class MainMenuTests {
 	public void TouchingMainmenuLogsWorks () {
 		GameObject mainmenu = new GameObject("Mainmenu");
 		mainmenu.AddComponent<Dailogesbutton>();
-		new GameObject("Menu").AddComponent<check>().gameObject.SendMessage("Start");
+		GameObject menu = new GameObject("Menu");
+		menu.AddComponent<check>();
+		menu.SendMessage("Start");
 		StringWriter output = new StringWriter();
 		Console.SetOut(output);
 		mainmenu.SendMessage("OnMouseDown");

@@ -35,7 +35,7 @@ namespace UnityEngine {
 
 		public static bool Button (Rect position, string text) {
 			drawn.Add((skin.name, position));
-			return enabled && Event.current != null && Event.current.type == EventType.MouseDown && position.Contains(Event.current.mousePosition);
+			return enabled && Event.current.type == EventType.MouseDown && position.Contains(Event.current.mousePosition);
 		}
 
 		public static void DrawTexture (Rect position, Texture2D image) {
