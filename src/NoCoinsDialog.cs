@@ -13,7 +13,7 @@ public class NoCoinsDialog {
 	
 	
 	public NoCoinsDialog(){
-		dialog = (Texture2D) Resources.Load("Dialogs/Dialog_Not_Enough_Cash", typeof(Texture2D));
+		dialog = (Texture2D) Resources.Load("Dialogs/Dialog_Not_Enough_Coins", typeof(Texture2D));
 		bg_transparent = (Texture2D) Resources.Load("bg_transparent", typeof(Texture2D));
 		button_morecoins = (GUISkin) Resources.Load("GUISkins/Selection Screens/Button_GetMoreCoins", typeof(GUISkin));
 		button_later = (GUISkin)Resources.Load("GUISkins/Selection Screens/Button_Later", typeof(GUISkin));

@@ -27,7 +27,7 @@ public class DialogTests {
 		dialog.NoCoins_Button_Later_OnClick += () => raised += "Later";
 		dialog.Show();
 		Host.Click(dialog.OnGUI, Host.At(450, 315));
-		Host.AssertDrawnCentred("Dialogs/Dialog_Not_Enough_Cash");
+		Host.AssertDrawnCentred("Dialogs/Dialog_Not_Enough_Coins");
 		Host.Click(dialog.OnGUI, Host.At(220, 315));
 		Assert.Equal("Morecoins Later", raised);
 		Assert.True(dialog.isShown);
