@@ -32,7 +32,7 @@ unlockCar.UnlockCar_Yes_OnClick += () => Say("UnlockCar_Yes_OnClick");
 unlockCar.UnlockCar_No_OnClick += () => Say("UnlockCar_No_OnClick");
 Run("UnlockCarDialog", unlockCar.Show, unlockCar.OnGUI, () => unlockCar.isShown);
 control_help help = new control_help();
-help.button_k += () => Say("button_k");
+help.button_ok_click += () => Say("button_ok_click");
 Run("control_help", help.showed, help.OnGUI, () => help.isshow);
 licence licence = new licence();
 licence.On_Ok_Click += () => Say("On_Ok_Click");

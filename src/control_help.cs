@@ -6,7 +6,7 @@ Texture2D help_dailog;
 	GUISkin button_helpok;
 	public Rect rect;
 	public delegate void OnClickEvent();
-	public event OnClickEvent button_k;
+	public event OnClickEvent button_ok_click;
 
 	public control_help () {
 		help_dailog=(Texture2D)Resources.Load("Dialogs/help",typeof(Texture2D));
@@ -31,7 +31,7 @@ Texture2D help_dailog;
 			GUI.skin=button_helpok;
 			if(GUI.Button(new Rect(Utils.getX(450),Utils.getY(305),Utils.getX(button_helpok.button.active.background.width),Utils.getY(button_helpok.button.active.background.height)),string.Empty)){
 				
-				button_k();
+				button_ok_click();
 				
 			}
 		}

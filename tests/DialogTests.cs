@@ -82,11 +82,11 @@ public class DialogTests {
 	[Fact]
 	public void ControlHelpOk () {
 		control_help dialog = new control_help();
-		dialog.button_k += () => raised += "button_k";
+		dialog.button_ok_click += () => raised += "button_ok_click";
 		dialog.showed();
 		Host.Click(dialog.OnGUI, Host.At(460, 315));
 		Host.AssertDrawnCentred("Dialogs/help");
-		Assert.Equal("button_k", raised);
+		Assert.Equal("button_ok_click", raised);
 		Assert.True(dialog.isshow);
 	}
 
