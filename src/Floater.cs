@@ -9,7 +9,7 @@ public class Floater : MonoBehaviour {
 	
 	void FixedUpdate () {
 		Vector3 actionPoint=transform.position+transform.TransformDirection(buoyancyCentreOffset);
-		float forceFactor=1f-(((actionPoint.y-waterLevel)/floatHeight));
+		float forceFactor=1f-((actionPoint.y-waterLevel)/floatHeight);
 		
 		if(forceFactor>0f)
 		{
