@@ -25,6 +25,6 @@ public class FloaterTests {
 
 	[Fact]
 	public void AboveFloatHeightOnlyGravityMovesTheBody () {
-		Assert.Equal(10f - 9.81f * 0.02f * 0.02f * 55, DropIntoWater(10f, 10).transform.position.y, 4);
+		Assert.Equal(10f + Physics.gravity.y * 0.02f * 0.02f * 55, DropIntoWater(10f, 10).transform.position.y, 4);
 	}
 }
